@@ -1,0 +1,42 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using KilliTLuncher;
+using Xunit;
+
+public class LauncherTests : IDisposable
+{
+    public LauncherTests()
+    {
+        var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        Directory.SetCurrentDirectory(folder);
+    }
+
+    public void Dispose()
+    {
+        foreach (var process in Process.GetProcessesByName("xclock"))
+            process.Kill();
+    }
+
+    [Fact]
+    public void LaunchesTheMappedApplicationWhenItIsNotRunning()
+    {
+        File.WriteAllText("Mapped_Location.txt", "xclock");
+
+        var launcher = new Kill_it_Luncher();
+
+        Assert.Single(Process.GetProcessesByName("xclock"));
+        Assert.True(launcher.IsDisposed);
+    }
+
+    [Fact]
+    public void FirstRunWritesTheInstructions()
+    {
+        Assert.Throws<Win32Exception>(() => new Kill_it_Luncher());
+
+        Assert.StartsWith("Select all these text, delete and then type in an Application name",
+            File.ReadAllText("Mapped_Location.txt"));
+    }
+}
