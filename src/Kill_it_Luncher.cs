@@ -85,6 +85,7 @@ namespace KilliTLuncher
 
         private void runProgram()
         {
+            if (IsDisposed) return;
             string path = "Mapped_Location.txt";
             string text = "";
             if (File.Exists(path))

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using KilliTLuncher;
 using Xunit;
 
@@ -28,6 +29,20 @@ public class LauncherTests : IDisposable
         var launcher = new Kill_it_Luncher();
 
         Assert.Single(Process.GetProcessesByName("xclock"));
+        Assert.True(launcher.IsDisposed);
+    }
+
+    [Fact]
+    public void KillsTheMappedApplicationWithoutStartingItAgain()
+    {
+        var xclock = Process.Start("xclock");
+        File.WriteAllText("Mapped_Location.txt", "xclock");
+
+        var launcher = new Kill_it_Luncher();
+
+        Assert.True(xclock.WaitForExit(5000));
+        Thread.Sleep(2000);
+        Assert.Empty(Process.GetProcessesByName("xclock"));
         Assert.True(launcher.IsDisposed);
     }
 
