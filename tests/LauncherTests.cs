@@ -8,9 +8,11 @@ using Xunit;
 
 public class LauncherTests : IDisposable
 {
+    private readonly string folder;
+
     public LauncherTests()
     {
-        var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(folder);
         Directory.SetCurrentDirectory(folder);
     }
@@ -19,6 +21,8 @@ public class LauncherTests : IDisposable
     {
         foreach (var process in Process.GetProcessesByName("xclock"))
             process.Kill();
+        Directory.SetCurrentDirectory(Path.GetTempPath());
+        Directory.Delete(folder, true);
     }
 
     [Fact]
